@@ -242,11 +242,11 @@ namespace SaveMyProject.Tests
                 Thread.Sleep(500);
                 Assert.False(File.Exists(SoundFile));
                 Tick(form, 1);
-                for (int i = 0; i < 50 && !File.Exists(SoundFile); i++)
+                for (int i = 0; i < 50 && !(File.Exists(SoundFile) && new FileInfo(SoundFile).Length > 0); i++)
                 {
                     Thread.Sleep(100);
                 }
-                Assert.True(File.Exists(SoundFile));
+                Assert.True(new FileInfo(SoundFile).Length > 0);
 
                 Get<CheckBox>(form, "checkBoxPlay1Minute").Checked = false;
                 Get<Button>(form, "buttonRestart").PerformClick();
