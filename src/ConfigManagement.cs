@@ -19,8 +19,6 @@ namespace SaveMyProject
         /// <param name="fileName">The filepath where to save</param>
         public void SaveConfig(ConfigClass config, string fileName)
         {
-            // Every failure is swallowed, so a settings save that fails is silent and the old file
-            // stays.
             try
             {
                 if (!Directory.Exists(Path.GetDirectoryName(fileName)))
@@ -33,13 +31,17 @@ namespace SaveMyProject
                 // SerializeConfig returns null on failure; nothing is written in that case.
                 if (!string.IsNullOrEmpty(xml))
                 {
-                    TextWriter writer = new StreamWriter(fileName);
-                    writer.Write(xml);
-                    writer.Close();
+                    using (TextWriter writer = new StreamWriter(fileName))
+                    {
+                        writer.Write(xml);
+                    }
                 }
             }
             catch (System.Exception)
             {
+                // Rethrows unchanged so the caller can tell the user that the settings were not
+                // saved.
+                throw;
             }
         }
 

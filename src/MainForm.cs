@@ -56,7 +56,14 @@ namespace SaveMyProject
             config.Play1Minute = checkBoxPlay1Minute.Checked;
             config.Play15Seconds = checkBoxPlay15Seconds.Checked;
             config.PlayWorkDone = checkBoxPlayWorkDone.Checked;
-            configManagement.SaveConfig(config, Constants.SmaFolder + Constants.SmaConfig);
+            try
+            {
+                configManagement.SaveConfig(config, Constants.SmaFolder + Constants.SmaConfig);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Text);
+            }
         }
 
         private void buttonQuit_Click(object sender, EventArgs e)

@@ -29,16 +29,19 @@ namespace SaveMyProject
                 currentBackupFolder += @"\";
             }
 
+            // One clock read for the whole run, so the day and time folders agree across midnight.
+            DateTime now = DateTime.Now;
+
             // Timestamp folder
             if (manualSave)
             {
                 // Manual runs get a "_manual" suffix, so a timed run in the same second writes to
                 // a separate folder, e.g. 20240131\142305_manual\.
-                currentBackupFolder = currentBackupFolder + DateTime.Now.ToString("yyyyMMdd") + @"\" + DateTime.Now.ToString("HHmmss") + "_manual" + @"\";
+                currentBackupFolder = currentBackupFolder + now.ToString("yyyyMMdd") + @"\" + now.ToString("HHmmss") + "_manual" + @"\";
             }
             else
             {
-                currentBackupFolder = currentBackupFolder + DateTime.Now.ToString("yyyyMMdd") + @"\" + DateTime.Now.ToString("HHmmss") + @"\";
+                currentBackupFolder = currentBackupFolder + now.ToString("yyyyMMdd") + @"\" + now.ToString("HHmmss") + @"\";
             }
 
             // Dated folder
@@ -49,7 +52,7 @@ namespace SaveMyProject
             }
             // Folder for the whole day, e.g. base\20240131\; timed runs compare against every time
             // folder under it.
-            datedFolder = datedFolder + DateTime.Now.ToString("yyyyMMdd") + @"\";
+            datedFolder = datedFolder + now.ToString("yyyyMMdd") + @"\";
 
             // Get file names
             string[] files = Directory.GetFiles(folderName, fileType, SearchOption.AllDirectories);
@@ -87,8 +90,9 @@ namespace SaveMyProject
                     }
                 }
 
-                // Create directory structure
-                string sRelativeFolder = Path.GetDirectoryName(file).Replace(folderName, "") + @"\";
+                // Create directory structure; a trailing separator on the source folder is not part of
+                // the file's folder name, so it is left out of what is removed.
+                string sRelativeFolder = Path.GetDirectoryName(file).Replace(folderName.TrimEnd('\\', '/'), "") + @"\";
                 if (sRelativeFolder.StartsWith(@"\"))
                 {
                     sRelativeFolder = sRelativeFolder.Substring(1);

@@ -167,6 +167,8 @@ namespace SaveMyProject.Tests
 
             using (MainForm form = OpenWithBothTools())
             {
+                // A trailing separator on the project folder keeps top-level files at the top.
+                Get<TextBox>(form, "textBoxOxygenFolder").Text += "\\";
                 Get<Button>(form, "buttonSaveNow").PerformClick();
             }
 
