@@ -61,7 +61,7 @@ namespace SaveMyProject
                 // without line breaks.
                 string sValue = stream.ReadLine();
                 stream.Close();
-                ConfigClass config = (ConfigClass)DeserializeProject(sValue);
+                ConfigClass config = (ConfigClass)DeserializeConfig(sValue);
                 return config;
             }
             catch (System.Exception)
@@ -105,7 +105,7 @@ namespace SaveMyProject
         /// </summary>
         /// <param name="pXmlizedString">The serialized config</param>
         /// <returns>The deserialized config</returns>
-        static object DeserializeProject(string pXmlizedString)
+        static object DeserializeConfig(string pXmlizedString)
         {
             try
             {

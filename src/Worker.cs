@@ -70,21 +70,21 @@ namespace SaveMyProject
 
                     // Check if file exists in dated folder and has not been modified
                     DateTime dtLastModified = File.GetLastWriteTime(file);
-                    bool bDeserialize = false;
+                    bool bAlreadySaved = false;
                     // Matches by file name alone, so a same-named file from another subfolder with
                     // an equal write time also counts as already saved.
-                    string[] files2 = Directory.GetFiles(datedFolder, Path.GetFileName(file), SearchOption.AllDirectories);
-                    foreach (string file2 in files2)
+                    string[] savedFiles = Directory.GetFiles(datedFolder, Path.GetFileName(file), SearchOption.AllDirectories);
+                    foreach (string savedFile in savedFiles)
                     {
                         // File.Copy keeps the source's last write time, so an exact match means
                         // this version was already copied earlier today.
-                        if (File.GetLastWriteTime(file2) == dtLastModified)
+                        if (File.GetLastWriteTime(savedFile) == dtLastModified)
                         {
-                            bDeserialize = true;
+                            bAlreadySaved = true;
                             break;
                         }
                     }
-                    if (bDeserialize)
+                    if (bAlreadySaved)
                     {
                         continue;
                     }
