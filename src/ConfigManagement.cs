@@ -61,8 +61,7 @@ namespace SaveMyProject
                 // without line breaks.
                 string sValue = stream.ReadLine();
                 stream.Close();
-                ConfigClass config = (ConfigClass)DeserializeConfig(sValue);
-                return config;
+                return (ConfigClass)DeserializeConfig(sValue);
             }
             catch (System.Exception)
             {
@@ -81,18 +80,14 @@ namespace SaveMyProject
             // have no effect on it.
             try
             {
-                string serializedObject = null;
                 MemoryStream memoryStream = new MemoryStream();
                 XmlSerializer xs = new XmlSerializer(typeof(ConfigClass));
                 // Writes through a UTF-8 encoder, which may put a byte order mark before the XML.
                 XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8);
                 xs.Serialize(xmlTextWriter, pObject);
-                // The text writer's base stream is the same MemoryStream created above.
-                memoryStream = (MemoryStream)xmlTextWriter.BaseStream;
                 // Converts the whole buffer to text, including any byte order mark the writer
                 // added.
-                serializedObject = UTF8ByteArrayToString(memoryStream.ToArray());
-                return serializedObject;
+                return UTF8ByteArrayToString(memoryStream.ToArray());
             }
             catch (System.Exception)
             {
@@ -130,8 +125,7 @@ namespace SaveMyProject
         public static string UTF8ByteArrayToString(Byte[] characters)
         {
             UTF8Encoding encoding = new UTF8Encoding();
-            String constructedString = encoding.GetString(characters);
-            return constructedString;
+            return encoding.GetString(characters);
         }
 
         /// <summary>
@@ -143,8 +137,7 @@ namespace SaveMyProject
         {
             // Uses UTF-8 without a byte order mark, so the bytes match the text exactly.
             UTF8Encoding encoding = new UTF8Encoding();
-            Byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }
     }
 

@@ -20,10 +20,9 @@ namespace SaveMyProject
         {
             // Surrounding spaces would become part of the search pattern and match nothing.
             fileType = fileType.Trim();
-            string currentBackupFolder = string.Empty;
 
             // Base folder
-            currentBackupFolder = backupFolder;
+            string currentBackupFolder = backupFolder;
             if (!currentBackupFolder.EndsWith(@"\"))
             {
                 currentBackupFolder += @"\";
